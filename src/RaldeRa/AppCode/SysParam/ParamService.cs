@@ -92,10 +92,7 @@ namespace RaldeRa.AppCode.SysParam
         {
             string sql = string.Format("select * from sys_param where param_group='{0}'", EscapeSqlValue(paramgroup));
 
-            DataTable dt = SearchList(sql);
-
-            return dt;
-           
+            return SearchList(sql);
         }
         #endregion
 
@@ -106,9 +103,7 @@ namespace RaldeRa.AppCode.SysParam
 
             string sql = string.Format("update sys_param set param_value='{2}' where param_group='{0}' and param_name='{1}' ", EscapeSqlValue(paramgroup), EscapeSqlValue(paramname), EscapeSqlValue(paramvalue));
 
-            int result = ExecuteDatabase(sql);
-
-            return result > 0;
+            return ExecuteDatabase(sql) > 0;
         }
 
         #endregion
